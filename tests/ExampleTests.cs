@@ -13,7 +13,7 @@ public class ExampleTests : GameTest
 		Assert.Contains("Level 1-24 (level 3): bike at (261.56, 0.34, 381.45)", printed);
 		Assert.Contains("Just cleared Level 3.", printed);
 		Assert.Contains("Skipped: 'volume' is no action of Level 1-24", printed);
-		Assert.EndsWith("LoadLevel: Main_Menu", printed.Split("Analytics: screen Quit")[1].Split('\n')[1].Trim());
+		Assert.Contains("Analytics: screen Quit\nLoadLevel: Main_Menu", printed.Replace("\r", ""));
 		Assert.StartsWith("Main_Menu: music 40, fx 0, delivered 0, levels played 1;", printed.Trim().Split('\n')[^1]);
 	}
 }
