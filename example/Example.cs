@@ -38,10 +38,11 @@ public static class Example
 		while (Application.loadedLevelName == "Splash")
 		{
 			Frame();
-			if (Application.loadedLevelName == "Splash" && Shows().Split(';')[0] != shown)
+			string line = Shows();
+			if (Application.loadedLevelName == "Splash" && line.Split(';')[0] != shown)
 			{
-				shown = Shows().Split(';')[0];
-				Console.WriteLine(Shows());
+				shown = line.Split(';')[0];
+				Console.WriteLine(line);
 			}
 		}
 	}

@@ -287,7 +287,7 @@ namespace UnityEngine
 	/// </summary>
 	public static class PlayerPrefs
 	{
-		private const string File = "PlayerPrefs.txt";
+		private const string Saved = "PlayerPrefs.txt";
 
 		public static int GetInt(string key) => Read().TryGetValue(key, out string value) ? int.Parse(value) : 0;
 
@@ -295,12 +295,12 @@ namespace UnityEngine
 		{
 			Dictionary<string, string> saved = Read();
 			saved[key] = value.ToString();
-			System.IO.File.WriteAllLines(File, saved.Select(pair => pair.Key + "=" + pair.Value));
+			File.WriteAllLines(Saved, saved.Select(pair => pair.Key + "=" + pair.Value));
 		}
 
-		private static Dictionary<string, string> Read() => !System.IO.File.Exists(File)
+		private static Dictionary<string, string> Read() => !File.Exists(Saved)
 			? new Dictionary<string, string>()
-			: System.IO.File.ReadAllLines(File).Select(line => line.Split('=', 2)).ToDictionary(pair => pair[0], pair => pair[1]);
+			: File.ReadAllLines(Saved).Select(line => line.Split('=', 2)).ToDictionary(pair => pair[0], pair => pair[1]);
 	}
 
 	/// <summary>
