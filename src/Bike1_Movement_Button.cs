@@ -86,7 +86,7 @@ public class Bike1_Movement_Button : MonoBehaviour
 				rate_counter = 8;
 			}
 			speed += 0.004f;
-			aud.pitch = aud.pitch - 0.03f;
+			aud.pitch = Math.Max(aud.pitch - 0.03f, 0.6f);
 		}
 		else
 		{

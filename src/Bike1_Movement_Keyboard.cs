@@ -86,7 +86,7 @@ public class Bike1_Movement_Keyboard : MonoBehaviour
 				rate_counter = 8;
 			}
 			speed += 0.004f;
-			aud.pitch = aud.pitch - 0.03f;
+			aud.pitch = Math.Max(aud.pitch - 0.03f, 0.6f);
 		}
 		else
 		{
@@ -97,8 +97,9 @@ public class Bike1_Movement_Keyboard : MonoBehaviour
 		}
 		if (Input.GetKey("left"))
 		{
-			// Holding down turns the bike the other way and skips the lean.
-			if (Input.GetKey("down"))
+			// Holding down turns the bike the other way and skips the lean; like right, only a moving
+			// bike turns.
+			if (speed != 0 && Input.GetKey("down"))
 			{
 				if (rotation >= 360)
 				{
@@ -107,7 +108,7 @@ public class Bike1_Movement_Keyboard : MonoBehaviour
 				rotation += 2;
 				transform.rotation = Quaternion.Euler(0, rotation, 0);
 			}
-			else
+			else if (speed != 0)
 			{
 				Quaternion level = transform.rotation;
 				level.x = 0;

@@ -180,9 +180,9 @@ public class SantaDelivery : UnityEngine.MonoBehaviour {
         this.delivery_count = 0;
         // Fixed spot where the player restarts after every level.
         this.transform.position = new UnityEngine.Vector3(261.56f, 0.343f, 381.45f);
-        // The distance uses Dest_Point as it stands here, before it is moved below. Reordering
-        // these lines changes the new time limit.
-        this.distance = UnityEngine.Vector3.Distance(this.transform.position, this.Dest_Point.transform.position);
+        // The distance is taken to the spot that Dest_Point is moved to below, so the new time
+        // limit fits the new destination.
+        this.distance = UnityEngine.Vector3.Distance(this.transform.position, this.ArrowPos[this.random_num]);
         this.timer = this.distance * this.timer_factor;
         this.timer_temp = this.timer;
         // random_num must stay within 0..30, the filled range of ArrowPos.

@@ -24,9 +24,9 @@ public class Splash_script : MonoBehaviour
 	{
 		// Seconds since the splash scene loaded; the steps below are keyed to that time.
 		InitialTime = Time.timeSinceLevelLoad;
-		// Each step fires only inside a short open window, for example 4 to 4.3 s. The actions
-		// repeat on every frame in the window, which is harmless because they set the same state.
-		// A frame gap longer than the window would skip that step.
+		// The first two steps fire only inside a short open window, for example 4 to 4.3 s, and the
+		// last on every frame after 9.5 s. The actions repeat on every frame, which is harmless
+		// because they set the same state. A frame gap longer than a window would skip that step.
 		if (!(InitialTime <= 4f) && !(InitialTime >= 4.3f))
 		{
 			popup_1.SetActive(false);
@@ -37,10 +37,9 @@ public class Splash_script : MonoBehaviour
 			camera_1.SetActive(false);
 			camera_2.SetActive(true);
 		}
-		else if (!(InitialTime <= 9.5f) && !(InitialTime >= 9.7f))
+		else if (!(InitialTime <= 9.5f))
 		{
-			// Fires between 9.5 and 9.7 s. If a frame jumps past that window, the splash never
-			// leaves.
+			// Fires from 9.5 s on, so a frame that jumps past 9.7 s still leaves the splash.
 			Application.LoadLevel("Main_Menu");
 		}
 	}

@@ -1,3 +1,4 @@
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -29,6 +30,8 @@ public class LevelTests : GameTest
 		Example.Act("again");
 		Assert.True(Vector3.Distance(new Vector3(261.56f, 0.343f, 381.45f), Find("Bike").position) < 0.1f);
 		Assert.Equal(new Vector3(269.44f, 1.1f, 216.7f), Find("Dest_Point").position);
+		float timer = (float)typeof(SantaDelivery).GetField("timer", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Find("Bike").GetComponent<SantaDelivery>());
+		Assert.Equal(Vector3.Distance(new Vector3(261.56f, 0.343f, 381.45f), new Vector3(269.44f, 1.1f, 216.7f)) * 0.2f, timer, 3);
 		Assert.Equal(0, Script_Variables.Level_End_Cavas);
 		Assert.Equal(0, Script_Variables.Delivered_Gifts);
 		Assert.Equal(3, PlayerPrefs.GetInt("global.delivered"));

@@ -3,8 +3,10 @@ using Xunit;
 
 public class MenuTests : GameTest
 {
-	[Fact]
-	public void SplashShowsPopupsAndCamerasInTurnThenAsksForMainMenu()
+	[Theory]
+	[InlineData(0f)]
+	[InlineData(0.3f)]
+	public void SplashShowsPopupsAndCamerasInTurnThenAsksForMainMenu(float hitch)
 	{
 		Example.Load("Splash");
 		while (Time.timeSinceLevelLoad < 3.95f)
@@ -28,6 +30,7 @@ public class MenuTests : GameTest
 		}
 		Assert.DoesNotContain("LoadLevel", output.ToString());
 		Assert.Equal(12 * Time.timeSinceLevelLoad, Heading(Find("Bike")), 1);
+		Time.timeSinceLevelLoad += hitch;
 		Example.Frame();
 		Example.Frame();
 		Example.Frame();
