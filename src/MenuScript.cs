@@ -1,5 +1,4 @@
 using System;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
 [Serializable]
@@ -60,7 +59,7 @@ public class MenuScript : MonoBehaviour
 		androidJavaObject.Call<AndroidJavaObject>("putExtra", new object[2]
 		{
 			androidJavaClass.GetStatic<string>("EXTRA_TEXT"),
-			RuntimeServices.op_Addition(RuntimeServices.op_Addition("HO HO HO!! Just cleared Level ", Script_Variables.Temp_Level_Change_Counter.ToString()), ". Download Santa Rider on your mobile. https://game.example/download")
+			"HO HO HO!! Just cleared Level " + Script_Variables.Temp_Level_Change_Counter.ToString() + ". Download Santa Rider on your mobile. https://game.example/download"
 		});
 		AndroidJavaClass androidJavaClass2 = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		AndroidJavaObject androidJavaObject2 = androidJavaClass2.GetStatic<AndroidJavaObject>("currentActivity");

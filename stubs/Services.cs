@@ -1,6 +1,6 @@
-// Stand-ins for the outside code the scripts call, which is not here: the analytics service, the ad
-// scripts and the Boo runtime. The analytics stand-in writes each hit as one line; the ad scripts
-// only keep their flags.
+// Stand-ins for the outside code the scripts call, which is not here: the analytics service and the
+// ad scripts. The analytics stand-in writes each hit as one line; the ad scripts only keep their
+// flags.
 using System;
 using UnityEngine;
 
@@ -19,12 +19,4 @@ public class AdsDemo : MonoBehaviour
 public class InterstitialAdDemo : MonoBehaviour
 {
 	public static bool showAdd;
-}
-
-namespace Boo.Lang.Runtime
-{
-	public static class RuntimeServices
-	{
-		public static string op_Addition(string lhs, string rhs) => lhs + rhs;
-	}
 }
