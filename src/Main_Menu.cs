@@ -74,22 +74,18 @@ public class Main_Menu : MonoBehaviour
 
 	public virtual void Share()
 	{
-		AndroidJavaClass androidJavaClass = new AndroidJavaClass("android.content.Intent");
-		AndroidJavaObject androidJavaObject = new AndroidJavaObject("android.content.Intent");
+		AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
+		AndroidJavaObject intent = new AndroidJavaObject("android.content.Intent");
 		// ACTION_SEND with text/plain makes Android show its share chooser for plain-text apps.
-		androidJavaObject.Call<AndroidJavaObject>("setAction", new object[1] { androidJavaClass.GetStatic<string>("ACTION_SEND") });
-		androidJavaObject.Call<AndroidJavaObject>("setType", new object[1] { "text/plain" });
-		androidJavaObject.Call<AndroidJavaObject>("putExtra", new object[2]
-		{
-			androidJavaClass.GetStatic<string>("EXTRA_SUBJECT"),
-			"Santa Rider"
-		});
-		androidJavaObject.Call<AndroidJavaObject>("putExtra", new object[2] { androidJavaClass.GetStatic<string>("EXTRA_TEXT"), "Reindeers lost? What will Santa do now? Help Santa deliver gifts to Children. Download Santa Rider on your mobile. https://game.example/download" });
-		AndroidJavaClass androidJavaClass2 = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		intent.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_SEND"));
+		intent.Call<AndroidJavaObject>("setType", "text/plain");
+		intent.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), "Santa Rider");
+		intent.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), "Reindeers lost? What will Santa do now? Help Santa deliver gifts to Children. Download Santa Rider on your mobile. https://game.example/download");
+		AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 		// startActivity must be called on the running Unity activity, which currentActivity
 		// provides.
-		AndroidJavaObject androidJavaObject2 = androidJavaClass2.GetStatic<AndroidJavaObject>("currentActivity");
-		androidJavaObject2.Call("startActivity", androidJavaObject);
+		AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+		currentActivity.Call("startActivity", intent);
 	}
 
 	public virtual void Main()

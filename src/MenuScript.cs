@@ -47,23 +47,15 @@ public class MenuScript : MonoBehaviour
 
 	public virtual void Share()
 	{
-		AndroidJavaClass androidJavaClass = new AndroidJavaClass("android.content.Intent");
-		AndroidJavaObject androidJavaObject = new AndroidJavaObject("android.content.Intent");
-		androidJavaObject.Call<AndroidJavaObject>("setAction", new object[1] { androidJavaClass.GetStatic<string>("ACTION_SEND") });
-		androidJavaObject.Call<AndroidJavaObject>("setType", new object[1] { "text/plain" });
-		androidJavaObject.Call<AndroidJavaObject>("putExtra", new object[2]
-		{
-			androidJavaClass.GetStatic<string>("EXTRA_SUBJECT"),
-			"Santa Rider"
-		});
-		androidJavaObject.Call<AndroidJavaObject>("putExtra", new object[2]
-		{
-			androidJavaClass.GetStatic<string>("EXTRA_TEXT"),
-			"HO HO HO!! Just cleared Level " + Script_Variables.Temp_Level_Change_Counter.ToString() + ". Download Santa Rider on your mobile. https://game.example/download"
-		});
-		AndroidJavaClass androidJavaClass2 = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
-		AndroidJavaObject androidJavaObject2 = androidJavaClass2.GetStatic<AndroidJavaObject>("currentActivity");
-		androidJavaObject2.Call("startActivity", androidJavaObject);
+		AndroidJavaClass intentClass = new AndroidJavaClass("android.content.Intent");
+		AndroidJavaObject intent = new AndroidJavaObject("android.content.Intent");
+		intent.Call<AndroidJavaObject>("setAction", intentClass.GetStatic<string>("ACTION_SEND"));
+		intent.Call<AndroidJavaObject>("setType", "text/plain");
+		intent.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_SUBJECT"), "Santa Rider");
+		intent.Call<AndroidJavaObject>("putExtra", intentClass.GetStatic<string>("EXTRA_TEXT"), "HO HO HO!! Just cleared Level " + Script_Variables.Temp_Level_Change_Counter.ToString() + ". Download Santa Rider on your mobile. https://game.example/download");
+		AndroidJavaClass unityPlayer = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
+		AndroidJavaObject currentActivity = unityPlayer.GetStatic<AndroidJavaObject>("currentActivity");
+		currentActivity.Call("startActivity", intent);
 	}
 
 	public virtual void saveGameState()
