@@ -206,7 +206,7 @@ public class Bike1_Movement_Button : MonoBehaviour
 			aud.pitch = 0.6f;
 		}
 		transform.Translate(0, 0, 1.5f * speed);
-		((ParticleSystem)smoke.GetComponent(typeof(ParticleSystem))).emissionRate = rate_counter;
+		smoke.GetComponent<ParticleSystem>().emissionRate = rate_counter;
 	}
 
 	public void half_click_forward()

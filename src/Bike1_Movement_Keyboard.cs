@@ -204,7 +204,7 @@ public class Bike1_Movement_Keyboard : MonoBehaviour
 		}
 		// Moves along local z; at speed 0.25 that is 0.375 units per step.
 		transform.Translate(0, 0, 1.5f * speed);
-		((ParticleSystem)smoke.GetComponent(typeof(ParticleSystem))).emissionRate = rate_counter;
+		smoke.GetComponent<ParticleSystem>().emissionRate = rate_counter;
 	}
 
 	public void Main()

@@ -54,7 +54,7 @@ public class Main_Menu : MonoBehaviour
 	{
 		// The slider value is kept in the static as is; the division below implies a 0-100 slider
 		// range.
-		Script_Variables.music_vol = ((Slider)MusicSlider.GetComponent(typeof(Slider))).value;
+		Script_Variables.music_vol = MusicSlider.GetComponent<Slider>().value;
 		// Sets the global listener volume, so every sound changes, not only the music. For example
 		// 50 becomes 0.5.
 		AudioListener.volume = Script_Variables.music_vol / 100f;
@@ -63,7 +63,7 @@ public class Main_Menu : MonoBehaviour
 	public virtual void FxVolumeSet()
 	{
 		// Only stored; effects are expected to read fx_vol when they play.
-		Script_Variables.fx_vol = ((Slider)FxSlider.GetComponent(typeof(Slider))).value;
+		Script_Variables.fx_vol = FxSlider.GetComponent<Slider>().value;
 	}
 
 	public virtual void loadGameState()

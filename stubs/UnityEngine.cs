@@ -161,9 +161,7 @@ namespace UnityEngine
 			return component;
 		}
 
-		public T GetComponent<T>() where T : Component => (T)GetComponent(typeof(T));
-
-		public Component GetComponent(Type type) => components.Find(type.IsInstanceOfType);
+		public T GetComponent<T>() where T : Component => (T)components.Find(component => component is T);
 
 		/// <summary>
 		/// Calls the method of that name, where it has one, on every component, as the engine calls
