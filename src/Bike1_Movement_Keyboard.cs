@@ -42,8 +42,7 @@ public class Bike1_Movement_Keyboard : MonoBehaviour
 
 	public void FixedUpdate()
 	{
-		Vector3 vector = transform.TransformDirection(Vector3.forward);
-		Vector3 vector2 = transform.TransformDirection(Vector3.forward);
+		Vector3 forward = transform.TransformDirection(Vector3.forward);
 		if (Input.GetKey("down"))
 		{
 			// The check comes before the add, so speed can reach 0.2502 after 278 steps.
@@ -191,13 +190,13 @@ public class Bike1_Movement_Keyboard : MonoBehaviour
 				rotation = 0;
 			}
 		}
-		if (Physics.Raycast(transform.position, -vector, 0.9f))
+		if (Physics.Raycast(transform.position, -forward, 0.9f))
 		{
 			speed = 0.02f;
 			aud.pitch = 0.6f;
 		}
 		// Checked last, so a front hit wins when both rays hit.
-		if (Physics.Raycast(transform.position, vector2, 1f))
+		if (Physics.Raycast(transform.position, forward, 1f))
 		{
 			speed = -0.02f;
 			aud.pitch = 0.6f;
