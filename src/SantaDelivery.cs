@@ -10,7 +10,7 @@ public class SantaDelivery : UnityEngine.MonoBehaviour {
     private int temp_kids;
     private float tilt;
     private UnityEngine.Vector3[] ArrowPos;
-    private UnityEngine.Vector3[] ArrowPos1;
+    private UnityEngine.Vector3[] KidPos;
     private float counter;
     private int random_num;
     private int random_checker;
@@ -68,7 +68,7 @@ public class SantaDelivery : UnityEngine.MonoBehaviour {
         // Both tables hold 31 spots, indices 0..30, and Start fills every one. Any index into them
         // must stay in that range.
         this.ArrowPos = new UnityEngine.Vector3[31];
-        this.ArrowPos1 = new UnityEngine.Vector3[31];
+        this.KidPos = new UnityEngine.Vector3[31];
     }
     public virtual void Start() {
         // analytics must be assigned in the Inspector, or Start stops here before any setup. The
@@ -114,41 +114,41 @@ public class SantaDelivery : UnityEngine.MonoBehaviour {
         // Dest_Point starts on entry 0. The timer below is measured to this spot, so it must be
         // placed before the distance is taken.
         this.Dest_Point.transform.position = this.ArrowPos[0];
-        this.ArrowPos1[0] = new UnityEngine.Vector3(267.44f, 0.1f, 216.7f);
-        this.ArrowPos1[1] = new UnityEngine.Vector3(300.08f, 0.1f, 139.43f);
-        this.ArrowPos1[2] = new UnityEngine.Vector3(330.72f, 0.1f, 202.14f);
-        this.ArrowPos1[3] = new UnityEngine.Vector3(315.18f, 0.1f, 303.95f);
-        this.ArrowPos1[4] = new UnityEngine.Vector3(196.95f, 0.1f, 175.92f);
-        this.ArrowPos1[5] = new UnityEngine.Vector3(200.05f, 0.1f, 148.32f);
-        this.ArrowPos1[6] = new UnityEngine.Vector3(122f, 0.1f, 161.85f);
-        this.ArrowPos1[7] = new UnityEngine.Vector3(96.118f, 0.1f, 113.7f);
-        this.ArrowPos1[8] = new UnityEngine.Vector3(50.37f, 0.1f, 189.46f);
-        this.ArrowPos1[9] = new UnityEngine.Vector3(40.96f, 0.1f, 304.22f);
-        this.ArrowPos1[10] = new UnityEngine.Vector3(89.52f, 0.1f, 446f);
-        this.ArrowPos1[11] = new UnityEngine.Vector3(252.37f, 0.1f, 432.71f);
-        this.ArrowPos1[12] = new UnityEngine.Vector3(322.74f, 0.1f, 397.87f);
-        this.ArrowPos1[13] = new UnityEngine.Vector3(441.73f, 0.1f, 447.88f);
-        this.ArrowPos1[14] = new UnityEngine.Vector3(441.48f, 0.1f, 96.4f);
-        this.ArrowPos1[15] = new UnityEngine.Vector3(241.12f, 0.1f, 218.8f);
-        this.ArrowPos1[16] = new UnityEngine.Vector3(451.95f, 0.1f, 235.42f);
-        this.ArrowPos1[17] = new UnityEngine.Vector3(445.06f, 0.1f, 324.3f);
-        this.ArrowPos1[18] = new UnityEngine.Vector3(418.02f, 0.1f, 448.62f);
-        this.ArrowPos1[19] = new UnityEngine.Vector3(255.1f, 0.1f, 478.5f);
-        this.ArrowPos1[20] = new UnityEngine.Vector3(42.68f, 0.1f, 448.7f);
-        this.ArrowPos1[21] = new UnityEngine.Vector3(31.84f, 0.1f, 245.9f);
-        this.ArrowPos1[22] = new UnityEngine.Vector3(56.5f, 0.1f, 106.1f);
-        this.ArrowPos1[23] = new UnityEngine.Vector3(192.77f, 0.1f, 119.81f);
-        this.ArrowPos1[24] = new UnityEngine.Vector3(343.2f, 0.1f, 134.08f);
-        this.ArrowPos1[25] = new UnityEngine.Vector3(335.5f, 0.1f, 149.93f);
-        this.ArrowPos1[26] = new UnityEngine.Vector3(236f, 0.1f, 256.79f);
-        this.ArrowPos1[27] = new UnityEngine.Vector3(182.67f, 0.1f, 256.79f);
-        this.ArrowPos1[28] = new UnityEngine.Vector3(182.67f, 0.1f, 287.8f);
-        this.ArrowPos1[29] = new UnityEngine.Vector3(237.93f, 0.1f, 291.55f);
-        this.ArrowPos1[30] = new UnityEngine.Vector3(359.5f, 0.1f, 252.67f);
-        // ArrowPos1[i] pairs with ArrowPos[i]. It sits at ground height (y 0.1), mostly 2 units
+        this.KidPos[0] = new UnityEngine.Vector3(267.44f, 0.1f, 216.7f);
+        this.KidPos[1] = new UnityEngine.Vector3(300.08f, 0.1f, 139.43f);
+        this.KidPos[2] = new UnityEngine.Vector3(330.72f, 0.1f, 202.14f);
+        this.KidPos[3] = new UnityEngine.Vector3(315.18f, 0.1f, 303.95f);
+        this.KidPos[4] = new UnityEngine.Vector3(196.95f, 0.1f, 175.92f);
+        this.KidPos[5] = new UnityEngine.Vector3(200.05f, 0.1f, 148.32f);
+        this.KidPos[6] = new UnityEngine.Vector3(122f, 0.1f, 161.85f);
+        this.KidPos[7] = new UnityEngine.Vector3(96.118f, 0.1f, 113.7f);
+        this.KidPos[8] = new UnityEngine.Vector3(50.37f, 0.1f, 189.46f);
+        this.KidPos[9] = new UnityEngine.Vector3(40.96f, 0.1f, 304.22f);
+        this.KidPos[10] = new UnityEngine.Vector3(89.52f, 0.1f, 446f);
+        this.KidPos[11] = new UnityEngine.Vector3(252.37f, 0.1f, 432.71f);
+        this.KidPos[12] = new UnityEngine.Vector3(322.74f, 0.1f, 397.87f);
+        this.KidPos[13] = new UnityEngine.Vector3(441.73f, 0.1f, 447.88f);
+        this.KidPos[14] = new UnityEngine.Vector3(441.48f, 0.1f, 96.4f);
+        this.KidPos[15] = new UnityEngine.Vector3(241.12f, 0.1f, 218.8f);
+        this.KidPos[16] = new UnityEngine.Vector3(451.95f, 0.1f, 235.42f);
+        this.KidPos[17] = new UnityEngine.Vector3(445.06f, 0.1f, 324.3f);
+        this.KidPos[18] = new UnityEngine.Vector3(418.02f, 0.1f, 448.62f);
+        this.KidPos[19] = new UnityEngine.Vector3(255.1f, 0.1f, 478.5f);
+        this.KidPos[20] = new UnityEngine.Vector3(42.68f, 0.1f, 448.7f);
+        this.KidPos[21] = new UnityEngine.Vector3(31.84f, 0.1f, 245.9f);
+        this.KidPos[22] = new UnityEngine.Vector3(56.5f, 0.1f, 106.1f);
+        this.KidPos[23] = new UnityEngine.Vector3(192.77f, 0.1f, 119.81f);
+        this.KidPos[24] = new UnityEngine.Vector3(343.2f, 0.1f, 134.08f);
+        this.KidPos[25] = new UnityEngine.Vector3(335.5f, 0.1f, 149.93f);
+        this.KidPos[26] = new UnityEngine.Vector3(236f, 0.1f, 256.79f);
+        this.KidPos[27] = new UnityEngine.Vector3(182.67f, 0.1f, 256.79f);
+        this.KidPos[28] = new UnityEngine.Vector3(182.67f, 0.1f, 287.8f);
+        this.KidPos[29] = new UnityEngine.Vector3(237.93f, 0.1f, 291.55f);
+        this.KidPos[30] = new UnityEngine.Vector3(359.5f, 0.1f, 252.67f);
+        // KidPos[i] pairs with ArrowPos[i]. It sits at ground height (y 0.1), mostly 2 units
         // lower on x; entry 14 is 4 lower. Edit both tables together to keep each child beside its
         // arrow.
-        this.Kid_Object.transform.position = this.ArrowPos1[0];
+        this.Kid_Object.transform.position = this.KidPos[0];
         this.tilt = 0;
         this.rotation = 0;
         this.Points = 0;
