@@ -27,17 +27,17 @@ public class Splash_script : MonoBehaviour
 		// The first two steps fire only inside a short open window, for example 4 to 4.3 s, and the
 		// last on every frame after 9.5 s. The actions repeat on every frame, which is harmless
 		// because they set the same state. A frame gap longer than a window would skip that step.
-		if (!(ElapsedTime <= 4f) && !(ElapsedTime >= 4.3f))
+		if (ElapsedTime > 4f && ElapsedTime < 4.3f)
 		{
 			popup_1.SetActive(false);
 			popup_2.SetActive(true);
 		}
-		else if (!(ElapsedTime <= 6.5f) && !(ElapsedTime >= 6.7f))
+		else if (ElapsedTime > 6.5f && ElapsedTime < 6.7f)
 		{
 			camera_1.SetActive(false);
 			camera_2.SetActive(true);
 		}
-		else if (!(ElapsedTime <= 9.5f))
+		else if (ElapsedTime > 9.5f)
 		{
 			// Fires from 9.5 s on, so a frame that jumps past 9.7 s still leaves the splash.
 			Application.LoadLevel("Main_Menu");
