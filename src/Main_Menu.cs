@@ -36,9 +36,8 @@ public class Main_Menu : MonoBehaviour
 
 	public virtual void Start()
 	{
-		// -1 is Unity's SleepTimeout.NeverSleep, which keeps the screen from dimming while the
-		// game runs.
-		Screen.sleepTimeout = -1;
+		// Keeps the screen from dimming while the game runs.
+		Screen.sleepTimeout = SleepTimeout.NeverSleep;
 		// Requires abc to be assigned in the inspector; otherwise Start throws before the game
 		// state loads.
 		abc.StartSession();
